@@ -14,6 +14,7 @@ namespace Torvoza.Eip
         private DataTable _dtMarketPlaceDiscount;
         private DataTable _dtMarketPlaceDiscountCust;
         private DataTable _dtMarketPlaceDiscountDetail;
+        private WsRegentGeneric _RegentGeneric = new WsRegentGeneric();
 
         public FromDiscountGuide()
         {

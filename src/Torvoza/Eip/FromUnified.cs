@@ -38,8 +38,8 @@ namespace Torvoza.Eip
         /// </summary>
         private void FromUnified_Load(object sender, EventArgs e)
         {
-            // DataTable.Clone copies only the columns and constraints, not the rows.
-            this._dtCopy = this._dtDiscount.Clone();
+            // A full copy of the rows as they came in, for Cancel to put back.
+            this._dtCopy = this._dtDiscount.Copy();
             // The grid binds to the caller's own table, so grid edits change its rows in place.
             // Setting DataSource raises gvDiscount_DataSourceChanged.
             gdDiscount.DataSource = _dtDiscount;
@@ -60,7 +60,9 @@ namespace Torvoza.Eip
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this._dtDiscount = this._dtCopy.Copy();
+            // The grid edited the caller's table in place, so its rows are put back from the copy.
+            this._dtDiscount.Clear();
+            this._dtDiscount.Merge(this._dtCopy);
             this.Close();
         }
 

@@ -17,7 +17,6 @@ using Torvoza.Controls;
 using Torvoza.Core;
 using Torvoza.Fgs.Agent;
 using RegentCommon = Regent.Common;
-using RegentGeneric = Regent.Generic;
 
 namespace Torvoza.Eip
 {
@@ -514,6 +513,7 @@ namespace Torvoza.Eip
             {
                 foreach (DataRow item in dtCust.Rows)
                 {
+                    if (item.RowState == DataRowState.Deleted) continue;
                     DateTime startdate = Torvoza.Core.ConvertService.ConvertToDateTime(item["TakeEffectDt"]);
                     DateTime endate = Torvoza.Core.ConvertService.ConvertToDateTime(item["LapseDate"]);
                     if (DateTime.Compare(startdate, endate) > 0)

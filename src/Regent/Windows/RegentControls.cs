@@ -1,0 +1,34 @@
+using DevExpress.XtraEditors;
+
+namespace Regent.Windows
+{
+    // The editors of the Regent dialogs, each the DevExpress control it extends.
+    public class GroupBoxRegent : GroupControl
+    {
+    }
+
+    public class TextBoxRegent : TextEdit
+    {
+    }
+
+    public class LabelRegent : System.Windows.Forms.Label
+    {
+    }
+
+    public class ButtonRegent : SimpleButton
+    {
+        public string ButtonName { get; set; }
+    }
+
+    public class DateEditRegent : DateEdit
+    {
+    }
+
+    public class CheckBoxRegent : CheckEdit
+    {
+    }
+
+    public class ButtonEditRegent : ButtonEdit
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraGrid;
+
+namespace Torvoza.Controls
+{
+    public class DevGridControl : GridControl
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Torvoza.Controls
+{
+    public enum ToolbarItems
+    {
+        New,
+        Modify,
+        Delete,
+        Save,
+        Cancel,
+        Post,
+        SelectColumn,
+        Other1
+    }
+}
