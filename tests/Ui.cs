@@ -68,13 +68,21 @@ namespace MarketPlaceDiscount.Tests
             int level = ++depth;
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             HashSet<Form> seen = new HashSet<Form>();
+            int idle = 0;
             Timer timer = new Timer();
             timer.Interval = 30;
             timer.Tick += delegate
             {
                 if (depth != level) return;
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (form == null) return;
+                if (form == null)
+                {
+                    // A dialog its answer left open for seconds is cancelled, so the test fails
+                    // instead of hanging.
+                    if (++idle > 100) foreach (Form open in seen) open.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                idle = 0;
                 seen.Add(form);
                 if (queue.Count > 0) queue.Dequeue()(form);
                 else form.DialogResult = DialogResult.Cancel;
