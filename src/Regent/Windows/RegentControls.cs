@@ -11,8 +11,15 @@ namespace Regent.Windows
     {
     }
 
+    /// <summary>
+    /// Sizes itself to its text, so a caption is never cut off by a fixed height.
+    /// </summary>
     public class LabelRegent : System.Windows.Forms.Label
     {
+        public LabelRegent()
+        {
+            this.AutoSize = true;
+        }
     }
 
     public class ButtonRegent : SimpleButton
