@@ -18,22 +18,13 @@ namespace Torvoza.Fgs.Agent
             List<string> where = new List<string>();
             List<object> args = new List<object>();
             bool? shutout = Filter.GetFlag(filterDs, "Shutout");
-            if (shutout.HasValue)
-            {
-                where.Add("c.\"Shutout\" = @p" + args.Count);
-                args.Add(shutout.Value);
-            }
+            if (shutout.HasValue) Filter.AddWhere(where, args, "c.\"Shutout\" = {0}", shutout.Value);
             bool? isAgent = Filter.GetFlag(filterDs, "IsAgent");
-            if (isAgent.HasValue)
-            {
-                where.Add("c.\"IsAgent\" = @p" + args.Count);
-                args.Add(isAgent.Value);
-            }
+            if (isAgent.HasValue) Filter.AddWhere(where, args, "c.\"IsAgent\" = {0}", isAgent.Value);
             string userID = Filter.Get(filterDs, "__Userno");
             if (userID != null && Filter.GetFlag(filterDs, "IsEditRight") == true)
             {
-                where.Add("EXISTS (SELECT 1 FROM \"UserCustomer\" u WHERE u.\"Customer_ID\" = c.\"Customer_ID\" AND u.\"User_ID\" = @p" + args.Count + ")");
-                args.Add(userID);
+                Filter.AddWhere(where, args, "EXISTS (SELECT 1 FROM \"UserCustomer\" u WHERE u.\"Customer_ID\" = c.\"Customer_ID\" AND u.\"User_ID\" = {0})", userID);
             }
             string sql = "SELECT c.\"Customer_ID\", c.\"Abbrev\", c.\"Customer_Na\", c.\"IsAgent\", c.\"Shutout\" FROM \"Customer\" c"
                 + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "") + " ORDER BY c.\"Customer_ID\"";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace Torvoza.Fgs.Agent
@@ -39,6 +40,15 @@ namespace Torvoza.Fgs.Agent
             if (data == "1" || string.Equals(data, "true", StringComparison.OrdinalIgnoreCase)) return true;
             if (data == "0" || string.Equals(data, "false", StringComparison.OrdinalIgnoreCase)) return false;
             return null;
+        }
+
+        /// <summary>
+        /// Appends a condition; {0} stands for the parameter that takes value.
+        /// </summary>
+        public static void AddWhere(List<string> where, List<object> args, string condition, object value)
+        {
+            where.Add(string.Format(condition, "@p" + args.Count));
+            args.Add(value);
         }
     }
 }

@@ -45,17 +45,17 @@ namespace Torvoza.Fgs.Agent
             List<string> where = new List<string>();
             List<object> args = new List<object>();
             string value = Filter.Get(filterDs, "MarketPlaceDiscountID");
-            if (value != null) AddWhere(where, args, "\"MarketPlaceDiscountID\" = {0}", value);
+            if (value != null) Filter.AddWhere(where, args, "\"MarketPlaceDiscountID\" = {0}", value);
             value = Filter.Get(filterDs, "BillNo");
-            if (value != null) AddWhere(where, args, "strpos(upper(\"MarketPlaceDiscountID\"), upper({0})) > 0", value);
+            if (value != null) Filter.AddWhere(where, args, "strpos(upper(\"MarketPlaceDiscountID\"), upper({0})) > 0", value);
             value = Filter.Get(filterDs, "ManualID");
-            if (value != null) AddWhere(where, args, "strpos(upper(\"Manual_ID\"), upper({0})) > 0", value);
+            if (value != null) Filter.AddWhere(where, args, "strpos(upper(\"Manual_ID\"), upper({0})) > 0", value);
             value = Filter.Get(filterDs, "BillDateBegin");
-            if (value != null) AddWhere(where, args, "\"MarketPlaceDiscountDate\" >= {0}::date", DateTime.Parse(value).Date);
+            if (value != null) Filter.AddWhere(where, args, "\"MarketPlaceDiscountDate\" >= {0}::date", DateTime.Parse(value).Date);
             value = Filter.Get(filterDs, "BillDateEnd");
-            if (value != null) AddWhere(where, args, "\"MarketPlaceDiscountDate\" <= {0}::date", DateTime.Parse(value).Date);
+            if (value != null) Filter.AddWhere(where, args, "\"MarketPlaceDiscountDate\" <= {0}::date", DateTime.Parse(value).Date);
             bool? posted = Filter.GetFlag(filterDs, "Posted");
-            if (posted.HasValue) AddWhere(where, args, "\"Posted\" = {0}", posted.Value);
+            if (posted.HasValue) Filter.AddWhere(where, args, "\"Posted\" = {0}", posted.Value);
 
             DataSet ds = new DataSet();
             AddTable(ds, MainTable, "SELECT * FROM \"MarketPlaceDiscount\""
@@ -72,7 +72,6 @@ namespace Torvoza.Fgs.Agent
         public static string Save(DataSet ds, bool isModify, string billNo, string userID)
         {
             DataRow header = FirstRow(ds.Tables[MainTable]);
-            if (header == null) throw new ArgumentException("The bill has no header row.");
             string placeholder = Convert.ToString(Value(header, "MarketPlaceDiscountID")).Trim();
             string id = (billNo ?? "").Trim();
             if (isModify && id.Length == 0) id = placeholder;
@@ -82,11 +81,10 @@ namespace Torvoza.Fgs.Agent
             {
                 if (isModify)
                 {
-                    int count = Database.Command(connection, "UPDATE \"MarketPlaceDiscount\" SET \"Manual_ID\" = @p1, \"MarketPlaceDiscountDate\" = @p2::date,"
+                    Database.Command(connection, "UPDATE \"MarketPlaceDiscount\" SET \"Manual_ID\" = @p1, \"MarketPlaceDiscountDate\" = @p2::date,"
                         + " \"Remark\" = @p3, \"Modi_Operator\" = @p4, \"Modi_Date\" = @p5::timestamp WHERE \"MarketPlaceDiscountID\" = @p0",
                         id, Value(header, "Manual_ID"), Value(header, "MarketPlaceDiscountDate"), Value(header, "Remark"),
                         Value(header, "Modi_Operator"), Value(header, "Modi_Date")).ExecuteNonQuery();
-                    if (count == 0) throw new InvalidOperationException("Bill " + id + " does not exist.");
                     Database.Command(connection, "DELETE FROM \"MarketPlaceDiscountDetail\" WHERE \"MarketPlaceDiscountCustID\" IN"
                         + " (SELECT \"MarketPlaceDiscountCustID\" FROM \"MarketPlaceDiscountCust\" WHERE \"MarketPlaceDiscountID\" = @p0)", id).ExecuteNonQuery();
                     Database.Command(connection, "DELETE FROM \"MarketPlaceDiscountCust\" WHERE \"MarketPlaceDiscountID\" = @p0", id).ExecuteNonQuery();
@@ -104,22 +102,17 @@ namespace Torvoza.Fgs.Agent
                         Value(header, "Operator"), Value(header, "Remark"), Value(header, "Modi_Operator"), Value(header, "Modi_Date")).ExecuteNonQuery();
                 }
 
-                HashSet<string> custIDs = new HashSet<string>();
                 foreach (DataRow row in Rows(ds.Tables[CustTable]))
                 {
                     string custID = NewCustID(Value(row, "MarketPlaceDiscountCustID"), placeholder, id);
-                    custIDs.Add(custID);
                     Database.Command(connection, "INSERT INTO \"MarketPlaceDiscountCust\" (\"MarketPlaceDiscountCustID\", \"MarketPlaceDiscountID\", \"Customer_ID\","
                         + " \"TakeEffectDt\", \"LapseDate\", \"ExecuteStatus\") VALUES (@p0, @p1, @p2, @p3::date, @p4::date, @p5::text)",
                         custID, id, Value(row, "Customer_ID"), Value(row, "TakeEffectDt"), Value(row, "LapseDate"), Value(row, "ExecuteStatus")).ExecuteNonQuery();
                 }
                 foreach (DataRow row in Rows(ds.Tables[DetailTable]))
                 {
-                    // Goods rows of a store row not sent are left out.
-                    string custID = NewCustID(Value(row, "MarketPlaceDiscountCustID"), placeholder, id);
-                    if (!custIDs.Contains(custID)) continue;
                     Database.Command(connection, "INSERT INTO \"MarketPlaceDiscountDetail\" (\"MarketPlaceDiscountCustID\", \"Goods_No\", \"Discount\")"
-                        + " VALUES (@p0, @p1, @p2::numeric)", custID, Value(row, "Goods_No"), Value(row, "Discount")).ExecuteNonQuery();
+                        + " VALUES (@p0, @p1, @p2::numeric)", NewCustID(Value(row, "MarketPlaceDiscountCustID"), placeholder, id), Value(row, "Goods_No"), Value(row, "Discount")).ExecuteNonQuery();
                 }
                 transaction.Commit();
             }
@@ -157,15 +150,6 @@ namespace Torvoza.Fgs.Agent
             DataTable table = Database.Query(sql, args);
             table.TableName = name;
             ds.Tables.Add(table);
-        }
-
-        /// <summary>
-        /// Appends a condition; {0} stands for the parameter that takes value.
-        /// </summary>
-        private static void AddWhere(List<string> where, List<object> args, string condition, object value)
-        {
-            where.Add(string.Format(condition, "@p" + args.Count));
-            args.Add(value);
         }
 
         /// <summary>
