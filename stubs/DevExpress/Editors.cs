@@ -61,15 +61,18 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
     }
 
-    public class EditorButtonCollection : Collection<EditorButton>
+    /// <summary>A list that tells its editor when it changes.</summary>
+    public class EditorItemCollection<T> : Collection<T>
     {
         internal Action Changed;
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Items.Add(b); Changed?.Invoke(); }
-        protected override void InsertItem(int i, EditorButton item) { base.InsertItem(i, item); Changed?.Invoke(); }
-        protected override void SetItem(int i, EditorButton item) { base.SetItem(i, item); Changed?.Invoke(); }
+        public void AddRange(T[] items) { foreach (T item in items) Items.Add(item); Changed?.Invoke(); }
+        protected override void InsertItem(int i, T item) { base.InsertItem(i, item); Changed?.Invoke(); }
+        protected override void SetItem(int i, T item) { base.SetItem(i, item); Changed?.Invoke(); }
         protected override void RemoveItem(int i) { base.RemoveItem(i); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
+
+    public class EditorButtonCollection : EditorItemCollection<EditorButton> { }
 
     public class RadioGroupItem
     {
@@ -79,15 +82,7 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
-    {
-        internal Action Changed;
-        public void AddRange(RadioGroupItem[] items) { foreach (RadioGroupItem i in items) Items.Add(i); Changed?.Invoke(); }
-        protected override void InsertItem(int i, RadioGroupItem item) { base.InsertItem(i, item); Changed?.Invoke(); }
-        protected override void SetItem(int i, RadioGroupItem item) { base.SetItem(i, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int i) { base.RemoveItem(i); Changed?.Invoke(); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
-    }
+    public class RadioGroupItemCollection : EditorItemCollection<RadioGroupItem> { }
 
     public class ButtonPressedEventArgs : EventArgs
     {
