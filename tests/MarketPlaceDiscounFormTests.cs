@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Torvoza.Controls;
 using Torvoza.Eip;
 using Xunit;
@@ -73,6 +74,7 @@ namespace MarketPlaceDiscount.Tests
 
         private void FindAll()
         {
+            Ui.Get<XtraTabControl>(form, "xtraTabControl1").SelectedTabPageIndex = 0;
             Ui.Get<SimpleButton>(form, "btnFind").PerformClick();
         }
 
@@ -222,6 +224,10 @@ namespace MarketPlaceDiscount.Tests
         public void ModifyIsRefusedWhenApprovedAndOtherwiseReplacesStoresAndGoods()
         {
             Open();
+            Click(ToolbarItems.Modify);
+            Assert.True(Item(ToolbarItems.Save).Enabled);
+            Click(ToolbarItems.Cancel, Yes);
+            Assert.True(Item(ToolbarItems.Modify).Enabled);
             FindAll();
             Focus("M202601050001");
             Click(ToolbarItems.Modify, Ok);

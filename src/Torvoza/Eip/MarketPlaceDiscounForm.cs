@@ -373,7 +373,13 @@ namespace Torvoza.Eip
             {
                 return;
             }
-            if (_DsMain != null && _DsMain.Tables[MAINTABLE].Rows.Count > 0)
+            // On a form that never loaded a bill, one load creates _DsMain and its bindings first,
+            // as New does.
+            if (_DsMain == null)
+            {
+                ShowData("");
+            }
+            if (_DsMain.Tables[MAINTABLE].Rows.Count > 0)
             {
                 // The modifier is set only when the header table has that column and there is a
                 // bill row.
