@@ -67,6 +67,16 @@ namespace MarketPlaceDiscount.Tests
             Ui.Answer(() => gridView.PostEditor(), answers);
         }
 
+        /// <summary>
+        /// Types value into a header editor as a user does: focus in the editor, then the keys.
+        /// </summary>
+        private void TypeHeader(string editor, string value)
+        {
+            TextEdit edit = Ui.Get<TextEdit>(form, editor);
+            edit.Focus();
+            edit.Controls[0].Text = value;
+        }
+
         private void Key(string view, Keys key, params Action<Form>[] answers)
         {
             Ui.Answer(() => Ui.Call(View(view), "ProcessKey", new KeyEventArgs(key)), answers);
@@ -139,6 +149,8 @@ namespace MarketPlaceDiscount.Tests
             Assert.Equal("南城店", View("gvCustomer").GetFocusedRowCellValue("CustomerAbbrev"));
             Type("gvPrice", "Goods_No", "G1004");
             Assert.Equal("纯棉T恤", View("gvPrice").GetFocusedRowCellValue("Goods_Name"));
+            TypeHeader("txtManualID", "NEW1");
+            TypeHeader("txtRemark", "开业折扣");
             Click(ToolbarItems.Save);
 
             string number = Text("txtAdjustNo");
@@ -148,6 +160,7 @@ namespace MarketPlaceDiscount.Tests
                 + " USING (\"MarketPlaceDiscountCustID\") WHERE c.\"MarketPlaceDiscountID\" = '" + number + "'");
             Assert.Equal("S002/G1004", saved.Rows[0][0] + "/" + saved.Rows[0][1]);
             Assert.Equal(1, saved.Rows.Count);
+            Assert.Equal("NEW1 开业折扣", string.Join(" ", Ui.Sql("SELECT \"Manual_ID\", \"Remark\" FROM \"MarketPlaceDiscount\" WHERE \"MarketPlaceDiscountID\" = '" + number + "'").Rows[0].ItemArray));
             Assert.Equal(1, Ui.Sql("SELECT 1 FROM \"OperateLog\" WHERE \"Action\" = '保存' AND \"Bill_ID\" = '" + number + "'").Rows.Count);
         }
 

@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars
 {
@@ -87,8 +88,19 @@ namespace DevExpress.XtraBars
         public ReadOnlyCollection<BarItemLink> Links { get { return LinkList.AsReadOnly(); } }
         public event ItemClickEventHandler ItemClick;
 
-        /// <summary>Raises ItemClick when the item is enabled.</summary>
-        public void PerformClick() { if (enabled && ItemClick != null) ItemClick(this, new ItemClickEventArgs(this)); }
+        /// <summary>
+        /// Raises ItemClick when the item is enabled, after the form's focused editor stores what it
+        /// holds, as leaving it does: the bar takes no focus.
+        /// </summary>
+        public void PerformClick()
+        {
+            if (!enabled) return;
+            Control focused = LinkList.Count > 0 && LinkList[0].Button.Owner != null ? LinkList[0].Button.Owner.FindForm() : null;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null) focused = ((ContainerControl)focused).ActiveControl;
+            while (focused != null && !(focused is BaseEdit)) focused = focused.Parent;
+            if (focused != null) { ((BaseEdit)focused).OnInnerValidating(); ((BaseEdit)focused).WriteBinding(); }
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
+        }
         void Refresh() { foreach (BarItemLink l in LinkList) l.Update(); }
     }
 

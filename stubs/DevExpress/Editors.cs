@@ -254,7 +254,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Pushes EditValue to the bound data when the editor is left.</summary>
-        void WriteBinding()
+        internal void WriteBinding()
         {
             foreach (Binding b in DataBindings)
                 if (b.PropertyName == "EditValue" && b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation) b.WriteValue();

@@ -109,6 +109,7 @@ namespace DevExpress.XtraGrid
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if ((keyData & Keys.KeyCode) == Keys.Enter && View != null && View.ProcessKey(new KeyEventArgs(keyData))) return true;
+            if ((keyData & Keys.KeyCode) == Keys.Escape && View != null && View.IsEditing) { View.HideEditor(); return true; }
             return base.ProcessDialogKey(keyData);
         }
 
@@ -117,6 +118,27 @@ namespace DevExpress.XtraGrid
             bool ours = e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter || (e.KeyCode == Keys.Delete && !IsCurrentCellInEditMode);
             if (ours && View != null && View.ProcessKey(e)) return true;
             return base.ProcessDataGridViewKey(e);
+        }
+
+        readonly ToolTip errorTip = new ToolTip();
+
+        // Sets the current cell's error mark; the runtime draws none while the cell's editor is open
+        // (Mono), so an error also shows as a tip under the cell.
+        internal void ShowError(string error)
+        {
+            if (error == null) errorTip.Hide(this);
+            if (CurrentCell == null) return;
+            CurrentCell.ErrorText = error ?? "";
+            Rectangle cell = GetCellDisplayRectangle(CurrentCell.ColumnIndex, CurrentCell.RowIndex, false);
+            if (error != null && IsHandleCreated) errorTip.Show(error, this, cell.Left, cell.Bottom, 3000);
+        }
+
+        // A click gives the grid the keyboard even where the runtime lost the focus while the
+        // grid that had it closed its cell editor (Mono).
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (!ContainsFocus) Focus();
         }
 
         // Some runtimes move the current cell to (0,0) when the handle or binding context appears;
@@ -496,7 +518,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (error == null)
                 try { editRow[editColumn.FieldName] = ToColumnValue(args.Value, table.Columns[editColumn.FieldName]); }
                 catch (Exception ex) { error = ex.Message; }
-            if (Grid != null && Grid.CurrentCell != null) Grid.CurrentCell.ErrorText = error ?? "";
+            if (Grid != null) GridControl.Grid.ShowError(error);
             if (error != null) return false;
             rowModified = true;
             if (editRow == pending) FillRow(RowCount);
@@ -508,6 +530,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editorOpen = false;
             DataGridView g = Grid;
             if (g == null || !g.IsCurrentCellInEditMode) return;
+            GridControl.Grid.ShowError(null);
             bool hadFocus = g.EditingControl != null && g.EditingControl.ContainsFocus;
             Quietly(() => { if (discard) g.CancelEdit(); g.EndEdit(); });
             if (hadFocus && !g.ContainsFocus) g.Focus();
