@@ -70,7 +70,7 @@ namespace MarketPlaceDiscount.Tests
         }
 
         [Fact]
-        public void CalcAsksForStoresAndThenForGoods()
+        public void CalcAsksForStoresThenGoodsThenADefaultDiscount()
         {
             Ui.Reset();
             FromDiscountGuide wizard = new FromDiscountGuide();
@@ -80,13 +80,25 @@ namespace MarketPlaceDiscount.Tests
             Assert.Equal("东方店", Ui.Get<ButtonEdit>(wizard, "ctbCustomer").Text);
             System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
             Ui.Answer(() => Ui.Get<SimpleButton>(wizard, "btnCalc").PerformClick(), Ui.Press(DialogResult.OK, messages));
+            Pick(wizard, "bmsGoodsNo", "G1001");
+            Ui.Get<TextEdit>(wizard, "txtDiscount").Text = "";
+            Ui.Answer(() => Ui.Get<SimpleButton>(wizard, "btnCalc").PerformClick(), Ui.Press(DialogResult.OK, messages));
             wizard.Dispose();
-            Assert.Equal(new[] { "请选择货号!" }, messages);
+            Assert.Equal(new[] { "请选择货号!", "请输入默认折扣!" }, messages);
+        }
+
+        private static void SetCell(GridView view, int row, string value)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns["Discount"];
+            view.EditingValue = value;
+            view.PostEditor();
         }
 
         /// <summary>
-        /// Sets S002's discount to 0.7 in FromUnified, leaves it by button, and gives the discounts
-        /// of the wizard's rows (S001 then S002) afterwards.
+        /// Gives S001's second goods 0.8 in the wizard, so FromUnified lists S001 twice, then sets
+        /// S002's discount to 0.7 there, leaves it by button, and gives the discounts of the
+        /// wizard's rows (S001's two goods, then S002's) afterwards.
         /// </summary>
         private static string SetDiscount(string button)
         {
@@ -94,32 +106,29 @@ namespace MarketPlaceDiscount.Tests
             FromDiscountGuide wizard = new FromDiscountGuide();
             wizard.Show();
             Pick(wizard, "ctbCustomer", "S001", "S002");
-            Pick(wizard, "bmsGoodsNo", "G1001");
+            Pick(wizard, "bmsGoodsNo", "G1001", "G1002");
             Press(wizard, "btnCalc");
+            GridView result = Ui.Get<GridView>(wizard, "gridView1");
+            SetCell(result, 1, "0.8");
             Press(wizard, "btnSetDiscount", unified =>
             {
-                GridView view = Ui.Get<GridView>(unified, "gvDiscount");
-                view.FocusedRowHandle = 1;
-                view.FocusedColumn = view.Columns["Discount"];
-                view.EditingValue = "0.7";
-                view.PostEditor();
+                SetCell(Ui.Get<GridView>(unified, "gvDiscount"), 2, "0.7");
                 Ui.Get<SimpleButton>(unified, button).PerformClick();
             });
-            GridView result = Ui.Get<GridView>(wizard, "gridView1");
             wizard.Dispose();
-            return string.Format("{0:0.#} {1:0.#}", result.GetDataRow(0)["Discount"], result.GetDataRow(1)["Discount"]);
+            return string.Join(" ", Enumerable.Range(0, 4).Select(i => string.Format("{0:0.#}", result.GetDataRow(i)["Discount"])));
         }
 
         [Fact]
         public void UnifiedDiscountOkWritesTheStoresDiscount()
         {
-            Assert.Equal("1 0.7", SetDiscount("btnOK"));
+            Assert.Equal("1 0.8 0.7 0.7", SetDiscount("btnOK"));
         }
 
         [Fact]
         public void UnifiedDiscountCancelLeavesTheDiscounts()
         {
-            Assert.Equal("1 1", SetDiscount("btnCancel"));
+            Assert.Equal("1 0.8 1 1", SetDiscount("btnCancel"));
         }
 
         [Fact]

@@ -183,20 +183,38 @@ namespace MarketPlaceDiscount.Tests
             Assert.Equal(new[] { "渠道编号不存在或没有该渠道的权限。", "第1行渠道编号重复。", "该货号不存在或者没有该货号的权限。" }, messages);
         }
 
+        private void PickGoods(string filter)
+        {
+            View("gvPrice").FocusedColumn = View("gvPrice").Columns["Goods_No"];
+            Key("gvPrice", Keys.Enter, picker =>
+            {
+                Ui.Get<TextEdit>(picker, "txtFilter").Text = filter;
+                Ui.Get<SimpleButton>(picker, "btnOK").PerformClick();
+            });
+        }
+
         [Fact]
         public void EnterOnAnEmptyGoodsCodeOpensTheGoodsPicker()
         {
             Open();
             Click(ToolbarItems.New);
             Type("gvCustomer", "Customer_ID", "S001");
-            View("gvPrice").FocusedColumn = View("gvPrice").Columns["Goods_No"];
-            Key("gvPrice", Keys.Enter, picker =>
-            {
-                Ui.Get<TextEdit>(picker, "txtFilter").Text = "nzck";
-                Ui.Get<SimpleButton>(picker, "btnOK").PerformClick();
-            });
+            PickGoods("nzck");
             Assert.Equal("G1005", View("gvPrice").GetFocusedRowCellValue("Goods_No"));
             Assert.Equal("牛仔长裤", View("gvPrice").GetFocusedRowCellValue("Goods_Name"));
+
+            // Goods of another store are no repeat, and the picked code goes into the empty row.
+            Key("gvCustomer", Keys.Down);
+            Type("gvCustomer", "Customer_ID", "S002");
+            Type("gvPrice", "Goods_No", "G1001");
+            Key("gvPrice", Keys.Down);
+            PickGoods("nzck");
+            Assert.Equal("G1001", View("gvPrice").GetDataRow(0)["Goods_No"]);
+            Assert.Equal("G1005", View("gvPrice").GetFocusedRowCellValue("Goods_No"));
+            Assert.Empty(messages);
+            Click(ToolbarItems.Save);
+            Assert.Equal(3, Ui.Sql("SELECT 1 FROM \"MarketPlaceDiscountDetail\" d JOIN \"MarketPlaceDiscountCust\" c USING (\"MarketPlaceDiscountCustID\")"
+                + " WHERE c.\"MarketPlaceDiscountID\" = '" + Text("txtAdjustNo") + "'").Rows.Count);
         }
 
         [Fact]

@@ -396,12 +396,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             return r == null || !table.Columns.Contains(fieldName) ? null : r[fieldName];
         }
 
+        /// <summary>Stores value in the row's cell; a pending row so set counts as edited, as a typed one.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             DataRow r = GetDataRow(rowHandle);
             if (r == null || !table.Columns.Contains(fieldName)) return;
             r[fieldName] = ToColumnValue(value, table.Columns[fieldName]);
-            if (r == pending) FillRow(RowCount);
+            if (r == pending) { rowModified = true; FillRow(RowCount); }
         }
 
         /// <summary>Value of the focused cell (DBNull.Value for an empty cell, null without a focused cell).</summary>

@@ -372,6 +372,7 @@ namespace Regent.FgsForms
                 txtShopName.Text = GenericObject.ConvertToString(rowReturn["Customer_Abv"]);
             }
             formFilter.Close();
+            formFilter.Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -72,11 +72,15 @@ namespace Torvoza.Eip
 
         #region private void btnCalc_Click(object sender, EventArgs e)
         private void btnCalc_Click(object sender, EventArgs e) {
+            decimal discount;
             if (string.IsNullOrEmpty(ctbCustomer.Text)) {
                 XtraMessageBox.Show("请选择渠道!", "提示");
                 return;
             } else if (string.IsNullOrEmpty(bmsGoodsNo.Text)) {
                 XtraMessageBox.Show("请选择货号!", "提示");
+                return;
+            } else if (!decimal.TryParse(txtDiscount.Text, out discount)) {
+                XtraMessageBox.Show("请输入默认折扣!", "提示");
                 return;
             }
 
@@ -104,9 +108,7 @@ namespace Torvoza.Eip
                     // save step compares TakeEffectDate exactly.
                     drCalc["TakeEffectDate"] = DateTime.Parse(deTakeEffectDate.DateTime.ToString("yyyy-MM-dd"));
                     drCalc["LapseDate"] = DateTime.Parse(deLapseDate.DateTime.ToString("yyyy-MM-dd"));
-                    // Convert.ToDecimal throws if the default discount text is empty or not
-                    // numeric, and the grid is left empty because it was cleared above.
-                    drCalc["Discount"] = Convert.ToDecimal(txtDiscount.Text);
+                    drCalc["Discount"] = discount;
                     _dtCalc.Rows.Add(drCalc);
                 }
             }
@@ -225,24 +227,26 @@ namespace Torvoza.Eip
                 return;
             }
             DataView dataView = _dtCalc.DefaultView;
+            // This commits the discounts as they stand, so their original values below are the
+            // ones the dialog opened with.
+            _dtCalc.AcceptChanges();
             // The distinct list includes Discount, so a store whose goods already carry different
-            // discounts shows up once per distinct value. Each copy is written back over all of
-            // that store's rows in turn, and the last one processed wins.
+            // discounts shows up once per distinct value. Each copy is written back only over
+            // that store's rows that held its value when the dialog opened.
             DataTable dtCustomer = dataView.ToTable(true, new string[] { "Customer_ID", "CustomerAbbrev", "Discount" });
+            dtCustomer.AcceptChanges();
             FromUnified fromUnified = new FromUnified();
             fromUnified.DiscountTable = dtCustomer;
             fromUnified.ShowDialog();
+            fromUnified.Dispose();
             foreach (DataRow dr in dtCustomer.Rows) {
                 // The filter trims Customer_ID on both sides and doubles single quotes. The match
                 // therefore does not depend on padding, and apostrophes do not break the
                 // expression.
                 System.Data.DataRow[] dataRows = _dtCalc.Select("TRIM(Customer_ID) = '" + dr["Customer_ID"].ToString().Trim().Replace("'", "''") + "'");
                 foreach (DataRow drTemp in dataRows) {
-                    drTemp["Discount"] = dr["Discount"];
+                    if (drTemp["Discount", DataRowVersion.Original].Equals(dr["Discount", DataRowVersion.Original])) drTemp["Discount"] = dr["Discount"];
                 }
-                // This commits the edited discounts so the grid and the next distinct-table pass
-                // see them as current values.
-                _dtCalc.AcceptChanges();
             }
         }
         #endregion

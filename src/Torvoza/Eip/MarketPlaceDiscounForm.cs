@@ -448,6 +448,7 @@ namespace Torvoza.Eip
             FromDiscountGuide fdgForm = new FromDiscountGuide();
             fdgForm.ShowDialog();
             string did = fdgForm.MarketPlaceDiscount;
+            fdgForm.Dispose();
             DataSet ds = BusinessCommon.GetFilterDataSet();
             DataTable dt = ds.Tables[0];
             BusinessCommon.AddFilter("MarketPlaceDiscountID", did, dt);
@@ -731,12 +732,13 @@ namespace Torvoza.Eip
 
         /// <summary>
         /// Looks up a store's abbreviation in the cached store list; returns an empty string when
-        /// the store is not in it, which callers treat as an unknown store. Quotes in the code are
-        /// doubled so the filter expression stays valid.
+        /// the store is not in it or no list was cached, which callers treat as an unknown store.
+        /// Quotes in the code are doubled so the filter expression stays valid.
         /// </summary>
         private string GetCustomerAbbrev(string customerID)
         {
             SetShopData();
+            if (!_SmallData.Tables.Contains("Customer")) return "";
             DataRow[] rows = _SmallData.Tables[0].Select("ShopID = '" + customerID.Replace("'", "''") + "'");
             if (rows.Length != 0)
             {
@@ -997,10 +999,10 @@ namespace Torvoza.Eip
                 _GoodsID = form.DataRowReturn["GoodsID"].ToString().Trim();
 
                 int existIndex = 0;
-                // A goods code already in the detail table triggers a message and focus move to
-                // that row; the search covers all stores' goods, and the chosen code is still
-                // written afterwards.
-                if (ExistGoodsID(_DsMain.Tables["MarketPlaceDiscountDetail"], _GoodsID, ref existIndex))
+                // A goods code already among the focused store's goods triggers a message and focus
+                // move to that row; the search covers the rows the goods grid shows, in its order,
+                // and the chosen code is still written afterwards.
+                if (ExistGoodsID(new DataView(_DsMain.Tables["MarketPlaceDiscountDetail"], this.gvPrice.ActiveFilterString, "", DataViewRowState.CurrentRows).ToTable(), _GoodsID, ref existIndex))
                 {
                     BusinessCommon.ShowMessage(LanguageManager.GetLanguage("", "", string.Format("货品行重复。\n行号{0}", existIndex)), "");
                     // existIndex is 1-based; the row handle is 0-based.
@@ -1016,6 +1018,7 @@ namespace Torvoza.Eip
                 }
             }
             form.Close();
+            form.Dispose();
 
             return result;
         }
@@ -1047,7 +1050,7 @@ namespace Torvoza.Eip
             return false;
         }
         /// <summary>
-        /// Finds goodsID anywhere in the detail table after full-width to half-width conversion;
+        /// Finds goodsID anywhere in the given goods rows after full-width to half-width conversion;
         /// existIndex is a 1-based row number, 0 when not found.
         /// </summary>
         private bool ExistGoodsID(DataTable dtDetail, string goodsID, ref int existIndex)
