@@ -46,7 +46,7 @@ namespace Regent.FgsForms
         }
 
         /// 确定按钮                         
-        private void ButtonClick(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {            
             // Runs before the filter is built, so any change it makes to deBillDateFrom or
             // chkBegin is already in place when those values are read.
@@ -56,7 +56,7 @@ namespace Regent.FgsForms
         }
 
         /// 进入窗体事件
-        private void FindScBackstore_Load(object sender, EventArgs e)
+        private void FindAdjustPrice_Load(object sender, EventArgs e)
         {
             GetInitData();
         }
@@ -250,11 +250,11 @@ namespace Regent.FgsForms
         /// <summary>
         /// F2 runs the same path as the OK button.
         /// </summary>
-        private void FindGoodsAccept_KeyDown(object sender, KeyEventArgs e)
+        private void FindAdjustPrice_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F2)
             {
-                this.ButtonClick(this, e);
+                this.btnOK_Click(this, e);
             }
         }
 
@@ -268,31 +268,22 @@ namespace Regent.FgsForms
        
         #endregion
 
-        /// <summary>
-        /// Handles chkTakeEffectFrom, which the designer wires to this handler.
-        /// </summary>
-        private void chkBeginBuyDate_CheckedChanged(object sender, EventArgs e)
+        private void chkTakeEffectFrom_CheckedChanged(object sender, EventArgs e)
         {
             deTakeEffectFrom.Enabled = !deTakeEffectFrom.Enabled;
         }
 
-        private void chkEndBuyDate_CheckedChanged(object sender, EventArgs e)
+        private void chkTakeEffectTo_CheckedChanged(object sender, EventArgs e)
         {
             deTakeEffectTo.Enabled = !deTakeEffectTo.Enabled;
         }
 
-        /// <summary>
-        /// Handles chkLapseDateFrom.
-        /// </summary>
-        private void checkBoxRegent2_CheckedChanged(object sender, EventArgs e)
+        private void chkLapseDateFrom_CheckedChanged(object sender, EventArgs e)
         {
             deLapseDateFrom.Enabled = !deLapseDateFrom.Enabled;
         }
 
-        /// <summary>
-        /// Handles chkLapseDateTo.
-        /// </summary>
-        private void checkBoxRegent1_CheckedChanged(object sender, EventArgs e)
+        private void chkLapseDateTo_CheckedChanged(object sender, EventArgs e)
         {
             deLapseDateTo.Enabled = !deLapseDateTo.Enabled;
         }
@@ -695,7 +686,7 @@ namespace Regent.FgsForms
             this.chkLapseDateFrom.Properties.FullFocusRect = true;
             this.chkLapseDateFrom.Size = new System.Drawing.Size(28, 19);
             this.chkLapseDateFrom.TabIndex = 30;
-            this.chkLapseDateFrom.CheckedChanged += new System.EventHandler(this.checkBoxRegent2_CheckedChanged);
+            this.chkLapseDateFrom.CheckedChanged += new System.EventHandler(this.chkLapseDateFrom_CheckedChanged);
             // 
             // chkTakeEffectFrom
             // 
@@ -705,7 +696,7 @@ namespace Regent.FgsForms
             this.chkTakeEffectFrom.Properties.FullFocusRect = true;
             this.chkTakeEffectFrom.Size = new System.Drawing.Size(28, 19);
             this.chkTakeEffectFrom.TabIndex = 30;
-            this.chkTakeEffectFrom.CheckedChanged += new System.EventHandler(this.chkBeginBuyDate_CheckedChanged);
+            this.chkTakeEffectFrom.CheckedChanged += new System.EventHandler(this.chkTakeEffectFrom_CheckedChanged);
             // 
             // deLapseDateTo
             // 
@@ -808,7 +799,7 @@ namespace Regent.FgsForms
             this.chkLapseDateTo.Properties.FullFocusRect = true;
             this.chkLapseDateTo.Size = new System.Drawing.Size(28, 19);
             this.chkLapseDateTo.TabIndex = 31;
-            this.chkLapseDateTo.CheckedChanged += new System.EventHandler(this.checkBoxRegent1_CheckedChanged);
+            this.chkLapseDateTo.CheckedChanged += new System.EventHandler(this.chkLapseDateTo_CheckedChanged);
             // 
             // labelRegent2
             // 
@@ -829,7 +820,7 @@ namespace Regent.FgsForms
             this.chkTakeEffectTo.Properties.FullFocusRect = true;
             this.chkTakeEffectTo.Size = new System.Drawing.Size(28, 19);
             this.chkTakeEffectTo.TabIndex = 31;
-            this.chkTakeEffectTo.CheckedChanged += new System.EventHandler(this.chkEndBuyDate_CheckedChanged);
+            this.chkTakeEffectTo.CheckedChanged += new System.EventHandler(this.chkTakeEffectTo_CheckedChanged);
             // 
             // chkBeginInput
             // 
@@ -1170,7 +1161,7 @@ namespace Regent.FgsForms
             this.btnOK.TabIndex = 1;
             this.btnOK.Tag = "确定";
             this.btnOK.Text = "确定";
-            this.btnOK.Click += new System.EventHandler(this.ButtonClick);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // groupBoxRegent1
             // 
@@ -1261,8 +1252,8 @@ namespace Regent.FgsForms
             this.MinimizeBox = false;
             this.Name = "FindAdjustPrice";
             this.Text = "请输入查找条件";
-            this.Load += new System.EventHandler(this.FindScBackstore_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FindGoodsAccept_KeyDown);
+            this.Load += new System.EventHandler(this.FindAdjustPrice_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FindAdjustPrice_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.groupBoxRegent6)).EndInit();
             this.groupBoxRegent6.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.radPost.Properties)).EndInit();

@@ -371,7 +371,7 @@ namespace Torvoza.Eip
             this.ClientSize = new System.Drawing.Size(851, 520);
             this.Name = "MarketPlaceDiscounForm";
             this.Text = "商场扣点调整单";
-            this.Load += new System.EventHandler(this.AdjustPriceForm_Load);
+            this.Load += new System.EventHandler(this.MarketPlaceDiscounForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.xtraTabPage2.ResumeLayout(false);

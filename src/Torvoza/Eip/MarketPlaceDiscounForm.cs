@@ -100,7 +100,7 @@ namespace Torvoza.Eip
         /// The toolbar manager must be built first, since the status bar and SetControlStatus both
         /// use it.
         /// </summary>
-        private void AdjustPriceForm_Load(object sender, EventArgs e)
+        private void MarketPlaceDiscounForm_Load(object sender, EventArgs e)
         {
             ToolbarSetting();
             InitControls();
