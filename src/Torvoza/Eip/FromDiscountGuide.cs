@@ -39,8 +39,8 @@ namespace Torvoza.Eip
             }
         }
 
-        #region privata method
-        #region private void IntiData()
+        #region private method
+        #region private void InitData()
         private void InitData()
         {
             //结果集
