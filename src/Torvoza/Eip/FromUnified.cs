@@ -34,7 +34,7 @@ namespace Torvoza.Eip
 
         /// <summary>
         /// DiscountTable must be set before the form loads; otherwise _dtDiscount is null and the
-        /// Clone call throws.
+        /// Copy call throws.
         /// </summary>
         private void FromUnified_Load(object sender, EventArgs e)
         {
