@@ -171,11 +171,10 @@ namespace Torvoza.Eip
             drMarketPlaceDiscount["Remark"] = txtRemark.Text;
             _dtMarketPlaceDiscount.Rows.Add(drMarketPlaceDiscount);
 
-            DataView dataView = _dtCalc.DefaultView;
             // The distinct rows of store, abbreviation and dates give one Cust row per store. If
             // the same store were listed twice with different dates, it would get two Cust rows,
             // and both would pick up the goods rows matched on store and start date.
-            DataTable dtCustomer = dataView.ToTable(true, new string[] { "Customer_ID", "CustomerAbbrev", "TakeEffectDate", "LapseDate" });
+            DataTable dtCustomer = _dtCalc.DefaultView.ToTable(true, new string[] { "Customer_ID", "CustomerAbbrev", "TakeEffectDate", "LapseDate" });
 
             int serialNumber = 100000;
             foreach (DataRow dr in dtCustomer.Rows) {
@@ -211,10 +210,9 @@ namespace Torvoza.Eip
             // looks for only Added rows will find none.
             dsResult.AcceptChanges();
 
-            string strFileNumber = Torvoza.Fgs.Agent.MarketPlaceDiscount.Save(dsResult, false, string.Empty, Torvoza.Common.GlobalObject.UserID);
             // The number returned by Save is kept so the caller can read it through
             // MarketPlaceDiscount after the dialog closes.
-            _MarketPlaceDiscountID = strFileNumber;
+            _MarketPlaceDiscountID = Torvoza.Fgs.Agent.MarketPlaceDiscount.Save(dsResult, false, string.Empty, Torvoza.Common.GlobalObject.UserID);
             XtraMessageBox.Show("生成折扣调整单成功!", "提示");
             this.Close();
         }
@@ -226,14 +224,13 @@ namespace Torvoza.Eip
                 XtraMessageBox.Show("没有可生成的记录,请检查!", "提示");
                 return;
             }
-            DataView dataView = _dtCalc.DefaultView;
             // This commits the discounts as they stand, so their original values below are the
             // ones the dialog opened with.
             _dtCalc.AcceptChanges();
             // The distinct list includes Discount, so a store whose goods already carry different
             // discounts shows up once per distinct value. Each copy is written back only over
             // that store's rows that held its value when the dialog opened.
-            DataTable dtCustomer = dataView.ToTable(true, new string[] { "Customer_ID", "CustomerAbbrev", "Discount" });
+            DataTable dtCustomer = _dtCalc.DefaultView.ToTable(true, new string[] { "Customer_ID", "CustomerAbbrev", "Discount" });
             dtCustomer.AcceptChanges();
             FromUnified fromUnified = new FromUnified();
             fromUnified.DiscountTable = dtCustomer;

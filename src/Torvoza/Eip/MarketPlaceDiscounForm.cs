@@ -450,8 +450,7 @@ namespace Torvoza.Eip
             string did = fdgForm.MarketPlaceDiscount;
             fdgForm.Dispose();
             DataSet ds = BusinessCommon.GetFilterDataSet();
-            DataTable dt = ds.Tables[0];
-            BusinessCommon.AddFilter("MarketPlaceDiscountID", did, dt);
+            BusinessCommon.AddFilter("MarketPlaceDiscountID", did, ds.Tables[0]);
             DataSet dsReturn = Torvoza.Fgs.Agent.MarketPlaceDiscount.Find(ds);
             this.DataSource = dsReturn.Tables[0];
 
@@ -513,7 +512,6 @@ namespace Torvoza.Eip
         /// </summary>
         private bool CheckDate()
         {
-            bool result = true;
             DataTable dtCust = (DataTable)this.dgCustomer.DataSource;
 
             if (dtCust != null)
@@ -529,7 +527,7 @@ namespace Torvoza.Eip
                     }
                 }
             }
-            return result;
+            return true;
         }
         /// <summary>
         /// Returns true when the bill is already approved (the common check fails), so callers stop
