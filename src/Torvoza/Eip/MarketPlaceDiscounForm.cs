@@ -759,10 +759,7 @@ namespace Torvoza.Eip
         /// </summary>
         private void SetShopData()
         {
-            if (_SmallData.Tables.Contains("Customer"))
-            {
-            }
-            else
+            if (!_SmallData.Tables.Contains("Customer"))
             {
                 DataSet ds = RegentCommon.Utility.GetFilterDataSet();
                 RegentCommon.Utility.AddFilter("IsAgent", Regent.Generic.GlobalRegent.IsAgentMode ? "1" : "0", ds.Tables[0]);
